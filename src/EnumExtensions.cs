@@ -39,9 +39,7 @@ namespace Norvira.General
 
                 var type = typeof(TEnum);
 
-                // Enum.IsDefined throws when the boxed integer type differs from the enum's
-                // underlying type, for example a long passed for an int-based enum.
-                if (Enum.IsDefined(type, value))
+                if (Enum.IsDefined(type, Convert.ChangeType(value, Enum.GetUnderlyingType(type))))
                     return (TEnum)Enum.ToObject(type, value);
             }
 
