@@ -18,10 +18,10 @@ namespace Norvira.General
             if (model == null)
                 return null;
 
-            // Only readable properties with a public getter are used; an indexer property would
-            // throw at GetValue.
+            // Only readable properties with a public getter are used, so write-only ones are
+            // skipped; an indexer property would throw at GetValue.
             var properties = from p in typeof(TModel).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.GetProperty)
-                             where p.GetMethod.IsPublic
+                             where p.GetMethod?.IsPublic == true
                              select p;
             var collection = new NameValueCollection();
             foreach (var p in properties)
@@ -63,7 +63,7 @@ namespace Norvira.General
                 return;
             }
 
-            if (typeOfValue == typeof(DateTime))
+            if (typeOfValue == typeof(DateTime) || typeOfValue == typeof(DateTime?))
             {
                 // DateTime is converted to UTC and written in sortable format, for example
                 // "2020-01-31T13:05:00"; a local value shifts by the machine's offset.
@@ -71,9 +71,9 @@ namespace Norvira.General
                 return;
             }
 
-            // This only matches types that IConvertible can be assigned to, such as object or
-            // IConvertible itself, not int.
-            if (typeOfValue.IsAssignableFrom(typeof(IConvertible)))
+            // Types that implement IConvertible, such as int; any other value is written with
+            // Convert.ToString below.
+            if (typeof(IConvertible).IsAssignableFrom(typeOfValue))
             {
                 collection.Add(name, Convert.ChangeType(value, typeof(string)) as string);
                 return;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using Xunit;
 
@@ -19,6 +20,12 @@ namespace Norvira.General.Tests
             public int[][] Numbers { get; set; } = { new[] { 1, 2 }, new[] { 3 } };
 
             public DateTime Created { get; set; } = new DateTime(2020, 1, 31, 13, 5, 0, DateTimeKind.Utc);
+
+            public DateTime? Changed { get; set; } = new DateTime(2021, 2, 1, 8, 0, 0, DateTimeKind.Utc);
+
+            public object Tags { get; set; } = new List<string>();
+
+            public string WriteOnly { set { } }
         }
 
         [Fact]
@@ -26,11 +33,13 @@ namespace Norvira.General.Tests
         {
             var collection = NameValueCollectionUtil.ReflectToParams(new Model());
 
-            Assert.Equal(new[] { "Name", "Count", "Numbers", "Created" }, collection.AllKeys);
+            Assert.Equal(new[] { "Name", "Count", "Numbers", "Created", "Changed", "Tags" }, collection.AllKeys);
             Assert.Equal("Ann", collection["Name"]);
             Assert.Equal("7", collection["Count"]);
             Assert.Equal(new[] { "1", "2", "3" }, collection.GetValues("Numbers"));
             Assert.Equal("2020-01-31T13:05:00", collection["Created"]);
+            Assert.Equal("2021-02-01T08:00:00", collection["Changed"]);
+            Assert.Equal(new List<string>().ToString(), collection["Tags"]);
         }
 
         [Fact]
