@@ -10,7 +10,7 @@ namespace Norvira.General
         /// True when any bit of flag is set in value, not only when all of them are; a flag of 0
         /// always gives false.
         /// </summary>
-        public static bool IsFlagSet<Enum>(this Enum value, Enum flag)
+        public static bool IsFlagSet<TEnum>(this TEnum value, TEnum flag)
         {
             var numeric = Convert.ToInt64(value);
             var flagValue = Convert.ToInt64(flag);
@@ -29,9 +29,9 @@ namespace Norvira.General
             {
                 // A numeric string such as "5" also parses, and it is accepted only if 5 is a
                 // defined member; the IsDefined check also rejects combined names such as "A, B".
-                if (Enum.TryParse(stringValue, true, out TEnum stricltyParsed) &&
-                    Enum.IsDefined(typeof(TEnum), stricltyParsed))
-                    return stricltyParsed;
+                if (Enum.TryParse(stringValue, true, out TEnum strictlyParsed) &&
+                    Enum.IsDefined(typeof(TEnum), strictlyParsed))
+                    return strictlyParsed;
             }
             else if (value is int || value is byte || value is short || value is long)
             {
