@@ -15,7 +15,7 @@ namespace Norvira.General
         /// <param name="imageBytes">The image to resize.</param>
         /// <param name="width">The width to resize to.</param>
         /// <param name="height">The height to resize to.</param>
-        /// <duplicat>http://stackoverflow.com/questions/1922040/resize-an-image-c-sharp</duplicat>
+        /// <remarks>http://stackoverflow.com/questions/1922040/resize-an-image-c-sharp</remarks>
         public static byte[] Resize(byte[] imageBytes, int width, int height)
         {
             // The MemoryStream must stay open while the image is in use, which is why the using
@@ -34,8 +34,7 @@ namespace Norvira.General
                             // Saving with the source RawFormat keeps the output in the input file
                             // format.
                             destImage.Save(memBmpStream, currentImage.RawFormat);
-                            imageBytes = memBmpStream.ToArray();
-                            return imageBytes;
+                            return memBmpStream.ToArray();
                         }
                     }
                 }
