@@ -42,15 +42,12 @@ namespace Norvira.General
             if (value == null || string.IsNullOrWhiteSpace(name))
                 return;
 
-            Type elementType;
-            Array values;
-
             // Each array element is added under the same name, so the collection holds several
             // values for that key; nested arrays are flattened recursively.
             if (typeOfValue.IsArray)
             {
-                elementType = typeOfValue.GetElementType();
-                if (elementType == null || (values = value as Array) == null)
+                var elementType = typeOfValue.GetElementType();
+                if (elementType == null || !(value is Array values))
                     return;
                 foreach (var element in values)
                     collection.AddToCollection(name, element, elementType);

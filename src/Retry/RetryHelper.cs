@@ -38,13 +38,11 @@ namespace Norvira.General.Retry
         public static TResult RunWithRetries<TResult>(RetryConfiguration retryConfiguration, Func<TResult> function)
         {
             int retryCount = retryConfiguration.RetryCount;
-            TResult result;
             while (retryCount > 0)
             {
                 try
                 {
-                    result = function();
-                    return result;
+                    return function();
                 }
                 catch
                 {
