@@ -59,8 +59,8 @@ namespace Norvira.General
 
         public static void IsGreaterThan0(long? value, string name)
         {
-            // Null passes here too; for whole numbers, less than 1 means the same as at most 0.
-            if (value < 1) throw new ArgumentOutOfRangeException(name);
+            // Null passes here too.
+            if (value <= 0) throw new ArgumentOutOfRangeException(name);
         }
 
         public static void IsShorterThan(string value, int length, string name)
